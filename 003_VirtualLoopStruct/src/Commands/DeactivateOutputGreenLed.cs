@@ -1,0 +1,43 @@
+using VirtualLoopStruct.Devices;
+using VirtualLoopStruct.Devices.Interfaces;
+
+namespace VirtualLoopStruct.Commands
+{
+    /// <summary>
+    /// Comando para desactivar el led verde de salida de un dispositivo.
+    /// </summary>
+    public class DeactivateOutputGreenLed : DeviceCommand
+    {
+        /// <summary>
+        /// Constructor del comando para desactivar el led verde de salida de un dispositivo.
+        /// </summary>
+        public DeactivateOutputGreenLed(Device device) : base(device)
+        {
+
+        }
+
+        /// <summary>
+        /// Ejecuta el comando.
+        /// </summary>
+        public void Execute()
+        {
+            // A null device or one without a green output LED is a no-op.
+            if (_device != null && _device is IOutputGreenLedActivable)
+            {
+                ((IOutputGreenLedActivable)_device).DeactivateOutputGreenLed();
+            }
+        }
+
+        /// <summary>
+        /// Revierte el comando.
+        /// </summary>
+        public void RollBack()
+        {
+            // Rollback switches the LED on even if it was off before Execute.
+            if (_device != null && _device is IOutputGreenLedActivable)
+            {
+                ((IOutputGreenLedActivable)_device).ActivateOutputGreenLed();
+            }
+        }
+    }
+}

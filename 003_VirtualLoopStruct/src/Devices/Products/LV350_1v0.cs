@@ -1,0 +1,60 @@
+using System;
+using VirtualLoopStruct.Devices.Components;
+using VirtualLoopStruct.Devices.DevicePowerSupplyDependencyTypes;
+using VirtualLoopStruct.Devices.DeviceTypes;
+using VirtualLoopStruct.Devices.Templates;
+using VirtualLoopStruct.Devices.Interfaces;
+using System.Collections.Generic;
+
+
+namespace VirtualLoopStruct.Devices.Products
+{
+    public sealed class LV350_1v0 : DeviceIrRem, IAlarmLedsActivable
+    {
+
+        public LV350_1v0()
+        {
+            // Core draw here is 55 µA rather than 70 µA.
+            double[,] xVsYDeviceTypicalEffectiveCurrent = {
+                    {24, 55E-6}
+                };
+
+            // The red LED figure is 15 µA higher, so the alarm total stays at 55 + 5945 = 6000 µA.
+            double[,] xVsYRedLedTypicalEffectiveCurrent = {
+                    {24, 5945E-6}
+                };
+
+            _deviceCore = new DeviceCore(xVsYDeviceTypicalEffectiveCurrent);
+            _inputRedLed = new Led(xVsYRedLedTypicalEffectiveCurrent);
+
+            _minimumVoltageForCompleteOperativeness = 18D;
+            // No short-circuit isolator on this detector, so the field is null while capacitance
+            // is still set.
+            _loopScIsolators = null;
+            _loopCapacitance = new LoopCapacitance(0D);
+            _deviceType = typeof(DetectorLite);
+            _devicePowerSupplyDependencyType = typeof(LoopType);
+
+            // Only the listed remote output products can be attached to this detector's remote
+            // output.
+            _remoteOutputCompatibilityTypeList = new List<Type>();
+            {
+                _remoteOutputCompatibilityTypeList.Add(typeof(VBS100_32_1v0));
+                _remoteOutputCompatibilityTypeList.Add(typeof(VBS100_32_AV_1v0));
+            }
+
+            _numberOfIntelligentAddresses = 1;
+            _productIsActive = true;
+        }
+
+        public void ActivateAlarmLeds()
+        {
+            ActivateInputRedLed();
+        }
+
+        public void DeactivateAlarmLeds()
+        {
+            DeactivateInputRedLed();
+        }
+    }
+}
