@@ -49,7 +49,7 @@ namespace IntelligentLoopCalculator
             // Build a custom style of components and containers. The style will apply on the current
             // formContainer as a whole and not to the single component i.e, any component will
             // be indirectly applied (from the parent panel) by the style of the parent container)
-            ICustomerStyle receivedStyle = StyleFactory.Build();
+            CustomerStyle receivedStyle = StyleFactory.Build();
             receivedStyle.Apply(this);
 
             // Apply the style to the menustrip control

@@ -43,7 +43,7 @@ namespace IntelligentLoopCalculator.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Product name: .
+        ///   Looks up a localized string similar to Product name: Intelligent Loop Calculator.
         /// </summary>
         internal static string AboutForm_ProgramNameLabel_Text {
             get {
@@ -61,7 +61,7 @@ namespace IntelligentLoopCalculator.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Version:.
+        ///   Looks up a localized string similar to Version: {0}.{1} (Build: {2}).
         /// </summary>
         internal static string AboutForm_VersionLabel_Text {
             get {
@@ -301,7 +301,7 @@ namespace IntelligentLoopCalculator.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to μF/Km.
+        ///   Looks up a localized string similar to nF/Km.
         /// </summary>
         internal static string MainForm_SpecificCapacitanceFrame_Text {
             get {
@@ -310,7 +310,7 @@ namespace IntelligentLoopCalculator.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to mΩ/Km.
+        ///   Looks up a localized string similar to Ω/Km.
         /// </summary>
         internal static string MainForm_SpecificResistivityFrame_Text {
             get {

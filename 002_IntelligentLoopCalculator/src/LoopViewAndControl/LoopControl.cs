@@ -96,7 +96,7 @@ namespace IntelligentLoopCalculator.LoopViewAndControl
         public LoopControl()
         {
             InitializeComponent();
-            TableStyle tableStyle = StyleFactory.Build();
+            CustomerStyle tableStyle = StyleFactory.Build();
             tableStyle.Apply(LoopGrid);
             CaptionsLocalizer captionsLocalizer = new CaptionsLocalizer(Application.CurrentCulture);
             LoopGrid.Columns[QTY].HeaderCell.Value = captionsLocalizer.Localize("LoopViewAndControl_LoopControl_QuantityCol_HeaderText_Value");

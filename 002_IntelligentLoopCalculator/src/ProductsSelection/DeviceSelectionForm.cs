@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using VirtualLoopStruct;
-using VirtualLoopStruct.Devices.ProductDescriptors;
 using VirtualLoopStruct.Devices.Products;
-using VirtualLoopStruct.Loops;
 
 namespace IntelligentLoopCalculator.ProductsSelection
 {
