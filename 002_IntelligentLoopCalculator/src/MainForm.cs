@@ -176,9 +176,6 @@ namespace IntelligentLoopCalculator
                     totalLoadOnLoop = new CalculateTotalCurrentLoad(this._loopControl.Loop).Execute();
                     maxLoad = this._loopControl.Loop.AValue;
                     activeLeds = new FetchNumberOfActiveLedsOfLoop(this._loopControl.Loop).Execute();
-                    // Quiescent current comes from a second CalculateTotalCurrentLoad instance
-                    // through ExecuteQuiescent.
-                    quiescentCurrent = new CalculateTotalCurrentLoad(this._loopControl.Loop).ExecuteQuiescent();
 
                     // Calcolation of the percentage of the CP EFFECTIVE current on the whole the current line with devices attached
                     devicesLoad = totalLoadOnLoop * 100.00 / maxLoad;
@@ -186,14 +183,6 @@ namespace IntelligentLoopCalculator
                     // load over a zero limit yields +Infinity instead, which the check below
                     // rejects.
                     devicesLoad = Double.IsNaN(devicesLoad) ? 0.0 : devicesLoad;
-                    // Anything above 100% leaves the try block here, before the overload and cable
-                    // lengths are computed.
-                    if (devicesLoad > 100.00)
-                    {
-                        // It is currently not possible with this contructor to determine mathematically if the excess
-                        //  of request comes from the CP power capacity or the effectively allocation in the loop otherwise
-                        throw new NotEnoughCPCurrentException();
-                    }
 
                     // Calculate the eventual current overload
                     CurrentOverload = maxLoad - Math.Round(totalLoadOnLoop, 5);
@@ -203,11 +192,25 @@ namespace IntelligentLoopCalculator
                     CurrentOverload = (Math.Round(CurrentOverload, 5)) * 1000D;
                     CurrentOverload = Math.Abs(CurrentOverload); 
 
+                    // Anything above 100% leaves the try block here, after the overload that the
+                    // current-error message shows and before the cable lengths are computed.
+                    if (devicesLoad > 100.00)
+                    {
+                        // It is currently not possible with this contructor to determine mathematically if the excess
+                        //  of request comes from the CP power capacity or the effectively allocation in the loop otherwise
+                        throw new NotEnoughCPCurrentException();
+                    }
+
                     // Calculation 2: worst case length of the line
                     worstCaseLength = new CalculateWorstCaseLoopLength(this._loopControl.Loop).Execute();
 
                     // Calculation 3: distribuited case length of the line
                     distribuitedCaseLength = new CalculateDistibuitedCaseLoopLength(this._loopControl.Loop).Execute();
+
+                    // Quiescent current comes last, from a second CalculateTotalCurrentLoad
+                    // instance through ExecuteQuiescent: it switches the devices' LEDs off, so the
+                    // lengths above must be computed first, on the alarm load.
+                    quiescentCurrent = new CalculateTotalCurrentLoad(this._loopControl.Loop).ExecuteQuiescent();
                 }
                 catch (NotEnoughCPVoltageException NECP_Voltage) //... case of the voltage exceess
                 {
@@ -446,12 +449,6 @@ namespace IntelligentLoopCalculator
                 string outputPath = saveFileDialog.FileName;
 
                 PrintDocument printDocument = new PrintDocument();
-                // Print() throws if no printer of this exact name is installed; the catch below
-                // handles it.
-                printDocument.PrinterSettings.PrinterName = "Microsoft Print to PDF";
-                printDocument.PrinterSettings.PrintToFile = true;
-                printDocument.PrinterSettings.PrintFileName = outputPath;
-                //Settings also PrintFileName, the PDF is autoamtically saved
 
                 printDocument.PrintPage += new PrintPageEventHandler((sender, e) =>
                 {
@@ -470,6 +467,13 @@ namespace IntelligentLoopCalculator
                 // Start printing, the PDF writing process
                 try
                 {
+                    // Print() throws if no printer of this exact name is installed (under Mono
+                    // already setting the name does); the catch below handles it.
+                    printDocument.PrinterSettings.PrinterName = "Microsoft Print to PDF";
+                    printDocument.PrinterSettings.PrintToFile = true;
+                    printDocument.PrinterSettings.PrintFileName = outputPath;
+                    //Settings also PrintFileName, the PDF is autoamtically saved
+
                     printDocument.Print();
                     Console.WriteLine("PDF salvato in: " + outputPath);
                     MessageBox.Show("Saving report completed", "File operation", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -159,7 +159,8 @@ namespace IntelligentLoopCalculator.ProductsSelection
 
         private void CancelTypeSelectionButton_Click(object sender, EventArgs e)
         {
-            
+            // Cancelling drops the selection, so the caller adds nothing.
+            _loopDeviceType = null;
             this.Close();
         }
 

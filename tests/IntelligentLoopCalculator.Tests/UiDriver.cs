@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace IntelligentLoopCalculator.Tests
+{
+    /// <summary>
+    /// Drives modal windows from inside their own message loop: each step waits for an open form
+    /// of the given kind, then runs on it once the loop is idle again.
+    /// </summary>
+    internal sealed class UiDriver
+    {
+        private readonly Queue<Tuple<Func<Form, bool>, Action<Form>>> _steps = new Queue<Tuple<Func<Form, bool>, Action<Form>>>();
+        private readonly Timer _timer = new Timer { Interval = 50 };
+
+        public UiDriver()
+        {
+            _timer.Tick += (sender, e) =>
+            {
+                if (_steps.Count == 0) { _timer.Stop(); return; }
+                var step = _steps.Peek();
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && step.Item1(f));
+                if (form != null)
+                {
+                    _steps.Dequeue();
+                    form.BeginInvoke(step.Item2, form);
+                }
+            };
+        }
+
+        public UiDriver When<TForm>(Action<TForm> action) where TForm : Form
+        {
+            _steps.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f is TForm, f => action((TForm)f)));
+            _timer.Start();
+            return this;
+        }
+
+        /// <summary>A message box: the action gets its text and the box is then closed.</summary>
+        public UiDriver WhenMessageBox(Action<string> action)
+        {
+            _steps.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                action(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + (string)typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
+                f.Close();
+            }));
+            _timer.Start();
+            return this;
+        }
+
+        public bool Done { get { return _steps.Count == 0; } }
+
+        /// <summary>
+        /// Runs a test body on its own STA thread, as the program's Main runs, and rethrows what
+        /// it throws.
+        /// </summary>
+        public static void Run(Action body)
+        {
+            Exception failure = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                try { body(); }
+                catch (Exception exception) { failure = exception; }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null) throw new AggregateException(failure);
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+    }
+}
