@@ -4,6 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+// Windows Forms under Mono (libgdiplus) does not stand two UI threads at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace IntelligentLoopCalculator.Tests
 {
     /// <summary>
