@@ -35,19 +35,28 @@ namespace IntelligentLoopCalculator.Tests
 
         public UiDriver When<TForm>(Action<TForm> action) where TForm : Form
         {
-            _steps.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f is TForm, f => action((TForm)f)));
-            _timer.Start();
-            return this;
+            return Step(f => f is TForm, f => action((TForm)f));
+        }
+
+        /// <summary>A common dialog (print, save file) of Windows Forms under Mono.</summary>
+        public UiDriver WhenCommonDialog(Action<Form> action)
+        {
+            return Step(f => f.GetType().Name == "DialogForm", action);
         }
 
         /// <summary>A message box: the action gets its text and the box is then closed.</summary>
         public UiDriver WhenMessageBox(Action<string> action)
         {
-            _steps.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "MessageBoxForm", f =>
+            return Step(f => f.GetType().Name == "MessageBoxForm", f =>
             {
-                action(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + (string)typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
+                action(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
                 f.Close();
-            }));
+            });
+        }
+
+        private UiDriver Step(Func<Form, bool> match, Action<Form> action)
+        {
+            _steps.Enqueue(Tuple.Create(match, action));
             _timer.Start();
             return this;
         }
@@ -68,7 +77,7 @@ namespace IntelligentLoopCalculator.Tests
             });
             thread.SetApartmentState(System.Threading.ApartmentState.STA);
             thread.Start();
-            thread.Join();
+            if (!thread.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("the window under test did not close");
             if (failure != null) throw new AggregateException(failure);
         }
 
