@@ -36,7 +36,7 @@ namespace IntelligentLoopCalculator.Tests
         [Fact]
         public void PrintSendsTheReportToThePrinterChosenInThePrintDialog() => UiDriver.Run(() =>
         {
-            string output = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            string output = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             string[] before = Directory.Exists(output) ? Directory.GetFiles(output) : new string[0];
             MainForm form = ResultsTests.FormWithLoop();
             string printer = null, message = null;
