@@ -14,7 +14,7 @@ namespace IntelligentLoopCalculator.Tests
             form.Show();
             Version version = typeof(AboutForm).Assembly.GetName().Version;
             Assert.Equal("About", form.Text);
-            Assert.Equal("Product name: Intelligent Loop Calculator", UiDriver.Field<Label>(form, "ProgramNameLabel").Text);
+            Assert.Equal("Product name: IlCalculator", UiDriver.Field<Label>(form, "ProgramNameLabel").Text);
             Assert.Equal(string.Format("Version: {0}.{1} (Build: {2})", version.Major, version.Minor, version.Build), UiDriver.Field<Label>(form, "VersionLabel").Text);
             Assert.Equal("Northwind Instruments Ltd", UiDriver.Field<Label>(form, "CustomerNameLabel").Text);
             var link = UiDriver.Field<LinkLabel>(form, "CustomerURL");

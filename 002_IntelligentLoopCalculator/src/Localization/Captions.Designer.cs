@@ -43,7 +43,7 @@ namespace IntelligentLoopCalculator.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Product name: Intelligent Loop Calculator.
+        ///   Looks up a localized string similar to Product name: IlCalculator.
         /// </summary>
         internal static string AboutForm_ProgramNameLabel_Text {
             get {
