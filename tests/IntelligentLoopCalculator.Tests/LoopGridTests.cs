@@ -32,6 +32,16 @@ namespace IntelligentLoopCalculator.Tests
             Assert.True(driver.Done);
         }
 
+        /// <summary>The main window with two rows at quantity 0: VMDC100 and AXIS-OHX + AC-BS-01.</summary>
+        internal static MainForm FormWithRows()
+        {
+            var form = new MainForm();
+            form.Show();
+            AddThroughDialog(LoopControlOf(form), "VMDC100", null);
+            AddThroughDialog(LoopControlOf(form), "AXIS-OHX", "AC-BS-01");
+            return form;
+        }
+
         internal static void Click(DataGridView grid, int column, int row)
         {
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
@@ -77,12 +87,9 @@ namespace IntelligentLoopCalculator.Tests
         [Fact]
         public void QuantitiesChangeByButtonsAndTypingWithinTheLoopAddresses() => UiDriver.Run(() =>
         {
-            var form = new MainForm();
-            form.Show();
+            MainForm form = FormWithRows();
             var control = LoopControlOf(form);
             var grid = GridOf(control);
-            AddThroughDialog(control, "VMDC100", null);
-            AddThroughDialog(control, "AXIS-OHX", "AC-BS-01");
 
             Click(grid, ADD, 0);
             Click(grid, ADD, 0);
@@ -114,12 +121,9 @@ namespace IntelligentLoopCalculator.Tests
         [Fact]
         public void RemoveDevicesDropsTheSelectedRowAndRebuildsTheLoop() => UiDriver.Run(() =>
         {
-            var form = new MainForm();
-            form.Show();
+            MainForm form = FormWithRows();
             var control = LoopControlOf(form);
             var grid = GridOf(control);
-            AddThroughDialog(control, "VMDC100", null);
-            AddThroughDialog(control, "AXIS-OHX", "AC-BS-01");
             Assert.True(Type(grid, 0, "2"));
             Assert.True(Type(grid, 1, "2"));
             int recreated = 0;

@@ -19,13 +19,10 @@ namespace IntelligentLoopCalculator.Tests
         /// <summary>30 output modules, 20 detectors with a remote sounder: 125.5 mA in alarm.</summary>
         internal static MainForm FormWithLoop()
         {
-            var form = new MainForm();
-            form.Show();
-            var control = LoopGridTests.LoopControlOf(form);
-            LoopGridTests.AddThroughDialog(control, "VMDC100", null);
-            LoopGridTests.AddThroughDialog(control, "AXIS-OHX", "AC-BS-01");
-            Assert.True(LoopGridTests.Type(LoopGridTests.GridOf(control), 0, "30"));
-            Assert.True(LoopGridTests.Type(LoopGridTests.GridOf(control), 1, "20"));
+            MainForm form = LoopGridTests.FormWithRows();
+            var grid = LoopGridTests.GridOf(LoopGridTests.LoopControlOf(form));
+            Assert.True(LoopGridTests.Type(grid, 0, "30"));
+            Assert.True(LoopGridTests.Type(grid, 1, "20"));
             return form;
         }
 
