@@ -276,7 +276,8 @@ namespace VirtualLoopStruct
         }
         /// <summary>
         /// Estimates the addresses needed without adding anything. For example, a 2-address device
-        /// with a 1-address remote and 4 instances gives (2 + 1) × 4 = 12.
+        /// with a 1-address remote and 4 instances gives (2 + 1) × 4 = 12. As in Add, the remote
+        /// counts only when the loop device can carry it and it is a DeviceOut.
         /// </summary>
         public int CountHowManyAddresses(Type loopDeviceType, Type remoteDeviceType, int instances)
         {
@@ -292,7 +293,7 @@ namespace VirtualLoopStruct
                     remoteDevice = (Device)Activator.CreateInstance(remoteDeviceType);
                 }
                 consumedAddresses += loopDevice.NumberOfIntelligentAddresses;
-                consumedAddresses += remoteDevice != null ? remoteDevice.NumberOfIntelligentAddresses : 0;
+                consumedAddresses += loopDevice is IRemoteOutputActivable && remoteDevice is DeviceOut ? remoteDevice.NumberOfIntelligentAddresses : 0;
                 // Unlike Add, a zero or negative instance count is not rejected here and simply
                 // scales the result.
                 consumedAddresses *= instances;

@@ -21,9 +21,7 @@ namespace VirtualLoopStruct.Commands
         /// </summary>
         public void Execute()
         {
-            // The cast has no interface check, so it throws InvalidCastException for devices that
-            // do not implement IDeviceCoreActivable.
-            if (_device != null && _device != null)
+            if (_device != null && _device is IDeviceCoreActivable)
             {
                 ((IDeviceCoreActivable)_device).ActivateDeviceCore();
             }
@@ -34,8 +32,7 @@ namespace VirtualLoopStruct.Commands
         /// </summary>
         public void RollBack()
         {
-            // Same unchecked cast as Execute.
-            if (_device != null && _device != null)
+            if (_device != null && _device is IDeviceCoreActivable)
             {
                 ((IDeviceCoreActivable)_device).DeactivateDeviceCore();
             }

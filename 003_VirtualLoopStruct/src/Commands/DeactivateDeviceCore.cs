@@ -21,9 +21,7 @@ namespace VirtualLoopStruct.Commands
         /// </summary>
         public void Execute()
         {
-            // The cast is not checked, so devices that do not implement IDeviceCoreActivable throw
-            // InvalidCastException.
-            if (_device != null && _device != null)
+            if (_device != null && _device is IDeviceCoreActivable)
             {
                 ((IDeviceCoreActivable)_device).DeactivateDeviceCore();
             }
@@ -34,8 +32,8 @@ namespace VirtualLoopStruct.Commands
         /// </summary>
         public void RollBack()
         {
-            // Rollback switches the core back on with the same unchecked cast.
-            if (_device != null && _device != null)
+            // Rollback switches the core back on.
+            if (_device != null && _device is IDeviceCoreActivable)
             {
                 ((IDeviceCoreActivable)_device).ActivateDeviceCore();
             }
