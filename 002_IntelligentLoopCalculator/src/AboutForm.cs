@@ -37,9 +37,9 @@ namespace IntelligentLoopCalculator
             CustomerNameLabel.Text = "Northwind Instruments Ltd";
             CustomerURL.Text = "https://www.northwind-instruments.example/";
 
-            // Replaces the designer icon; the relative path resolves against the current
-            // directory, and a missing file throws.
-            Icon = new System.Drawing.Icon(@"Icons\Advanced.ico");
+            // Replaces the designer icon; the path resolves against the program's folder, and a
+            // missing file throws.
+            Icon = new System.Drawing.Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Icons\Advanced.ico"));
         }
 
         #endregion // AboutForm - Constructors

@@ -31,7 +31,7 @@ namespace IntelligentLoopCalculator
             ButtonRead.Text = captionsLocalizer.Localize("DisclaimerForm_ButtonRead_Text");
             DisclaimerText.Text = messagesLocalizer.Localize("DisclaimerForm_DisclaimerText");
 
-            Icon = new System.Drawing.Icon(@"Icons\Advanced.ico");
+            Icon = new System.Drawing.Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Icons\Advanced.ico"));
         }
 
         #endregion // DisclaimerForm - Constructors

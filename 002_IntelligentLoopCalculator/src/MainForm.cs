@@ -125,10 +125,10 @@ namespace IntelligentLoopCalculator
             this.pictureBox1.ForeColor = System.Drawing.Color.Purple;
             // Replaces the image assigned in InitializeComponent.
             this.pictureBox1.Image = Resources.Advanced;
-            // Relative path, resolved against the current working directory rather than the
-            // executable folder. A missing file throws here and the form is not created. Also
-            // overrides the icon set by the designer.
-            this.Icon = new Icon(@"Icons\Advanced.ico");
+            // Resolved against the program's folder, whatever the working directory. A missing
+            // file throws here and the form is not created. Also overrides the icon set by the
+            // designer.
+            this.Icon = new Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Icons\Advanced.ico"));
         }
         #endregion
         #region EventHandlers
@@ -340,7 +340,7 @@ namespace IntelligentLoopCalculator
         /// </summary>
         void LabelDebugAccess_Click(object sender, EventArgs e)
         {
-            DebugForm debugForm = new DebugForm(this._loopControl.Loop, true);
+            using DebugForm debugForm = new DebugForm(this._loopControl.Loop, true);
             debugForm.ShowDialog();
         }
         /// <summary>
@@ -349,8 +349,8 @@ namespace IntelligentLoopCalculator
         /// </summary>
         void PrintMenuItem_Click(object sender, EventArgs e)
         {
-            PrintDialog printDialog = new PrintDialog();
-            PrintDocument printDocument = new PrintDocument();
+            using PrintDialog printDialog = new PrintDialog();
+            using PrintDocument printDocument = new PrintDocument();
 
             printDialog.Document = printDocument;
 
@@ -403,7 +403,7 @@ namespace IntelligentLoopCalculator
         }
         void AboutMenuItem_Click(object sender, EventArgs e)
         {
-            AboutForm aboutForm = new AboutForm();
+            using AboutForm aboutForm = new AboutForm();
             aboutForm.ShowDialog();
         }
         private void MainForm_Load(object sender, EventArgs e)
@@ -436,7 +436,7 @@ namespace IntelligentLoopCalculator
         public static void PrintTextToPdf(string textToPrint)
         {
             // Create and open a dialog to choose folder and report's name
-            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            using SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "File PDF (*.pdf)|*.pdf";
             saveFileDialog.Title = "Salva report come PDF";
             saveFileDialog.FileName = "Loop design report.pdf";
@@ -448,20 +448,24 @@ namespace IntelligentLoopCalculator
             {
                 string outputPath = saveFileDialog.FileName;
 
-                PrintDocument printDocument = new PrintDocument();
+                using PrintDocument printDocument = new PrintDocument();
 
                 printDocument.PrintPage += new PrintPageEventHandler((sender, e) =>
                 {
-                    Font font = new Font("Arial", 12);
+                    using Font font = new Font("Arial", 12);
                     // PageBounds is in hundredths of an inch, so this leaves a half-inch margin on
                     // each side. Example: an 827 × 1169 page gives a 727 × 1069 area at (50, 50).
                     RectangleF bounds = new RectangleF(50, 50, e.PageBounds.Width - 100, e.PageBounds.Height - 100);
-                    StringFormat format = new StringFormat
+                    using StringFormat format = new StringFormat
                     {
                         Alignment = StringAlignment.Near,
                         LineAlignment = StringAlignment.Near
                     };
+                    // What fits in the bounds goes on this page; the rest starts the next one.
+                    e.Graphics.MeasureString(textToPrint, font, bounds.Size, format, out int charactersOnPage, out _);
                     e.Graphics.DrawString(textToPrint, font, Brushes.Black, bounds, format);
+                    textToPrint = textToPrint.Substring(charactersOnPage);
+                    e.HasMorePages = textToPrint.Length > 0;
                 });
 
                 // Start printing, the PDF writing process

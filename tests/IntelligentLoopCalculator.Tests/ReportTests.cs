@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -66,6 +67,18 @@ namespace IntelligentLoopCalculator.Tests
                 Assert.Contains(line, text);
             }
             form.Close();
+
+            // A second print through the same PrintClass and document gives the same pages.
+            var document = new PrintDocument { PrintController = new PreviewPrintController() };
+            int pages = 0;
+            document.PrintPage += (sender, e) => pages++;
+            var printClass = new Report.PrintClass(document);
+            string report = string.Join(Environment.NewLine, Enumerable.Range(1, 120));
+            printClass.PrintText(report);
+            int firstPrint = pages;
+            pages = 0;
+            printClass.PrintText(report);
+            Assert.Equal(firstPrint, pages);
         });
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -32,7 +33,18 @@ namespace IntelligentLoopCalculator.Tests
                     UiDriver.Field<ToolStripMenuItem>(form, "ExitMenuItem").PerformClick();
                 });
 
-            typeof(DisclaimerForm).Assembly.GetType("VirtualLoopStruct.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            // Started from another folder, the windows still find their icon in the program's.
+            string directory = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = Path.GetTempPath();
+                typeof(DisclaimerForm).Assembly.GetType("VirtualLoopStruct.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                new ProductsSelection.DeviceSelectionForm().Dispose();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = directory;
+            }
 
             Assert.True(driver.Done);
             Assert.Equal("Disclaimer", disclaimerTitle);

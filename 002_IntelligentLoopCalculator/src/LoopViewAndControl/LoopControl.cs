@@ -247,7 +247,7 @@ namespace IntelligentLoopCalculator.LoopViewAndControl
         // Handles the click on the Add command
         private void ButtonAddDevices_Click(object sender, EventArgs e)
         {
-            DeviceSelectionForm deviceSelectionForm = new DeviceSelectionForm();
+            using DeviceSelectionForm deviceSelectionForm = new DeviceSelectionForm();
             deviceSelectionForm.ShowDialog();
 
             // Nothing happens when the dialog returns no loop device type.

@@ -33,9 +33,9 @@ namespace IntelligentLoopCalculator.ProductsSelection
         {
             InitializeComponent();
 
-            // The relative path resolves against the process's current directory. This icon
-            // replaces the one loaded from resources in InitializeComponent.
-            this.Icon = new Icon(@"Icons\Advanced.ico");
+            // The path resolves against the program's folder. This icon replaces the one loaded
+            // from resources in InitializeComponent.
+            this.Icon = new Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Icons\Advanced.ico"));
 
             _loopDevicesListView = new DevicesListView();
             _remoteDevicesListView = new DevicesListView();

@@ -46,8 +46,8 @@ namespace IntelligentLoopCalculator.Report
 
             _stringReader = new StringReader(text);
 
-            // Subscribes on every call, so calling PrintText twice on the same PrintDocument runs
-            // the page handler more than once per page.
+            // Subscribes only while printing (the finally below unsubscribes), so calling
+            // PrintText twice on the same PrintDocument still runs the page handler once per page.
             _printDocument.PrintPage += new PrintPageEventHandler(PrintDocument_PrintPage);
             try
             {
@@ -58,6 +58,11 @@ namespace IntelligentLoopCalculator.Report
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                _printDocument.PrintPage -= new PrintPageEventHandler(PrintDocument_PrintPage);
+                _lineFont.Dispose();
             }
         }
 
@@ -85,9 +90,8 @@ namespace IntelligentLoopCalculator.Report
                 //Check if the current line bit is minor of the available points on the page.
                 if (lastPrintedLine >= printableAreaHeight - linesPerPage)
                 {
-                    // If this was the last line, the next page starts with a null read and comes
-                    // out blank.
-                    e.HasMorePages = true;
+                    // Another page only if lines remain, so a full last page adds no blank one.
+                    e.HasMorePages = _stringReader.Peek() != -1;
                     lastPrintedLine = 0;
                     return;
                 }
